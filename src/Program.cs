@@ -9,10 +9,10 @@ namespace SetBTIL {
             // Dispatch goes by argument count first, then by the upper-cased command word, so
             // "show" and "SHOW" match alike.
             if (args.Length == 1) {
-                if (args[0].ToUpper().Equals("ARCHIVELEGACY")) {
+                if (args[0].ToUpperInvariant().Equals("ARCHIVELEGACY")) {
                     BtilUpdater.ArchiveLegacy();
                 }
-                else if (args[0].ToUpper().Equals("ARCHIVEBMP")) {
+                else if (args[0].ToUpperInvariant().Equals("ARCHIVEBMP")) {
                     BtilUpdater.ArchiveBmp();
                 }
                 else if (args[0].ToUpper().Equals("LEGACY") || args[0].ToUpper().Equals("BMP")) {
@@ -32,7 +32,7 @@ namespace SetBTIL {
                 }
             }
             else if (args.Length == 2) {
-                if (args[0].ToUpper().Equals("SYNCHRONIZE")) {
+                if (args[0].ToUpperInvariant().Equals("SYNCHRONIZE")) {
                     BtilUpdater.SynchronizeBmp(args[1]);
                 }
                 else {

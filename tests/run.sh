@@ -13,7 +13,7 @@ run ARCHIVEBMP; check ARCHIVEBMP 'diff -r bmp archive/bmp-*'
 run legacy; check legacy 'diff -r legacy current'
 run BMP; check BMP 'diff -r bmp current'
 out=$(run SHOW); check SHOW 'grep -qx legacy <<<"$out" && grep -qxE "archive/bmp-[0-9]{14}" <<<"$out"'
-run SYNCHRONIZE new; check SYNCHRONIZE 'diff -r new bmp'
+LANG=tr_TR run synchronize new; check SYNCHRONIZE 'diff -r new bmp'
 out=$(run SYNCHRONIZE missing); check "SYNCHRONIZE missing" '[ "$out" = "missing not found" ] && diff -r new bmp'
 run SETCURRENT saved x; check SETCURRENT 'diff -r bmp archive/saved'
 before=$(find . | sort)
